@@ -1,10 +1,7 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 
 namespace Toparia
 {
@@ -76,6 +73,12 @@ namespace Toparia
 		public int doorX;
 		public int doorY;
 		public int friendlyRegen;
+		public float scale = 1f;
+		public float knockBackResist = 1f;
+		public float npcSlots = 1f;
+		public int monsterLevel;
+		public int homeTileX;
+		public int homeTileY;
 
 		public static void clrNames()
 		{
@@ -2271,6 +2274,61 @@ namespace Toparia
 			{
 				Main.chrName[154] = chosen;
 			}
+		}
+
+		public static void LoadTable()
+		{
+			foreach (string[] row in Main.ReadTable("NPCs.tsv"))
+			{
+				int type = int.Parse(row[0]);
+				NPC.defaults[type] = row;
+				Main.npcName[type] = row[1];
+			}
+		}
+
+		public void SetDefaults(int Type, float scaleOverride = -1f)
+		{
+			this.type = Type;
+			this.netID = Type;
+			this.active = Type > 0;
+			this.name = "";
+			this.width = 0;
+			this.height = 0;
+			this.damage = 0;
+			this.defense = 0;
+			this.life = 0;
+			this.knockBackResist = 1f;
+			this.value = 0f;
+			this.townNPC = false;
+			this.homeless = false;
+			this.scale = 1f;
+			this.npcSlots = 1f;
+			this.monsterLevel = 0;
+			this.alpha = 0;
+			this.color = default(Color);
+			string[] row = NPC.defaults[Type];
+			if (row != null)
+			{
+				this.name = row[1];
+				this.width = int.Parse(row[2]);
+				this.height = int.Parse(row[3]);
+				this.damage = int.Parse(row[4]);
+				this.defense = int.Parse(row[5]);
+				this.life = int.Parse(row[6]);
+				this.knockBackResist = float.Parse(row[7], CultureInfo.InvariantCulture);
+				this.value = float.Parse(row[8], CultureInfo.InvariantCulture);
+				this.townNPC = bool.Parse(row[9]);
+			}
+			if (scaleOverride > 0f)
+			{
+				this.scale = scaleOverride;
+				this.width = (int)((float)this.width * this.scale);
+				this.height = (int)((float)this.height * this.scale);
+			}
+			this.lifeMax = this.life;
+			this.displayName = Lang.npcName(this.netID);
+			this.defDamage = this.damage;
+			this.defDefense = this.defense;
 		}
 
 		public void netDefaults(int type)

@@ -33,5 +33,6 @@ namespace Toparia
 		public static bool downedClown = false;
 		private static int spawnRate = NPC.defaultSpawnRate;
 		private static int maxSpawns = NPC.defaultMaxSpawns;
+		private static string[][] defaults = new string[155][];
     }
 }

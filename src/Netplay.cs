@@ -1,0 +1,11 @@
+namespace Toparia
+{
+	public class Netplay
+	{
+		public enum NetMode
+		{
+			SinglePlayer,
+			MultiplayerClient
+		}
+	}
+}

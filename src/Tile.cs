@@ -1,0 +1,11 @@
+namespace Toparia
+{
+	public class Tile
+	{
+		public bool active;
+		public bool solid;
+		public byte type;
+		public byte wall;
+		public short frameX;
+	}
+}

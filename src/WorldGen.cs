@@ -1,0 +1,9 @@
+using System;
+
+namespace Toparia
+{
+	public class WorldGen
+	{
+		public static Random genRand;
+	}
+}
