@@ -73,37 +73,31 @@ public class NPCTests
 		Assert.False(npc.active);
 	}
 
+	private static void PlaceBunnies(int first, int last, float x)
+	{
+		for (int i = first; i <= last; i++)
+		{
+			Main.npc[i].SetDefaults(46);
+			Main.npc[i].position = new Vector2(x, 0f);
+		}
+	}
+
 	[Fact]
 	public void MechSpawnRefusesACrowdOfTheSameType()
 	{
-		for (int i = 0; i < 2; i++)
-		{
-			Main.npc[i].SetDefaults(46);
-			Main.npc[i].position = new Vector2(100f, 0f);
-		}
+		PlaceBunnies(0, 1, 100f);
 		Assert.True(NPC.MechSpawn(0f, 0f, 46));
-		Main.npc[2].SetDefaults(46);
+		PlaceBunnies(2, 2, 150f);
 		Assert.False(NPC.MechSpawn(0f, 0f, 46));
 
-		Main.npc[2].position = new Vector2(500f, 0f);
-		for (int i = 3; i < 5; i++)
-		{
-			Main.npc[i].SetDefaults(46);
-			Main.npc[i].position = new Vector2(500f, 0f);
-		}
+		PlaceBunnies(2, 4, 500f);
 		Assert.True(NPC.MechSpawn(0f, 0f, 46));
-		Main.npc[5].SetDefaults(46);
-		Main.npc[5].position = new Vector2(500f, 0f);
+		PlaceBunnies(5, 5, 500f);
 		Assert.False(NPC.MechSpawn(0f, 0f, 46));
 
-		for (int i = 2; i < 9; i++)
-		{
-			Main.npc[i].SetDefaults(46);
-			Main.npc[i].position = new Vector2(5000f, 0f);
-		}
+		PlaceBunnies(2, 8, 5000f);
 		Assert.True(NPC.MechSpawn(0f, 0f, 46));
-		Main.npc[9].SetDefaults(46);
-		Main.npc[9].position = new Vector2(5000f, 0f);
+		PlaceBunnies(9, 9, 5000f);
 		Assert.False(NPC.MechSpawn(0f, 0f, 46));
 		Assert.True(NPC.MechSpawn(0f, 0f, 3));
 	}
