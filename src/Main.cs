@@ -169,9 +169,12 @@ namespace Toparia
 				if (line.showTime > 0)
 				{
 					line.showTime--;
+					if (line.showTime == 0)
+					{
+						this.Invalidate();
+					}
 				}
 			}
-			this.Invalidate();
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
