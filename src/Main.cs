@@ -81,6 +81,7 @@ namespace Toparia
 			for (int i = 0; i < Main.npc.Length; i++)
 			{
 				Main.npc[i] = new NPC();
+				Main.npc[i].whoAmI = i;
 			}
 			for (int i = 0; i < Main.dust.Length; i++)
 			{

@@ -573,7 +573,7 @@ namespace Toparia
 			npc.netUpdate = true;
 			if (Main.NetMode == Netplay.NetMode.MultiplayerClient)
 			{
-				NetMessage.SendData(60, -1, -1, "", npc.netID, (float)cleanupCrewZone.X, (float)cleanupCrewZone.Y, 1f, 0);
+				NetMessage.SendData(60, -1, -1, "", npc.whoAmI, (float)cleanupCrewZone.X, (float)cleanupCrewZone.Y, 1f, 0);
 			}
 
 			return result;

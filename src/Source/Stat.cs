@@ -125,7 +125,7 @@ namespace Toparia
             if (o is Int32)
                 return _current == (Int32)o;
             else
-                if (o.GetType() == typeof(Stat))
+                if (o is Stat)
                 {
                     Stat stat = new Stat((Stat)o);
                     return this == stat;
@@ -141,12 +141,14 @@ namespace Toparia
 
         public static Boolean operator ==(Stat a, Stat b)
         {
+            if ((object)a == null || (object)b == null)
+                return (object)a == (object)b;
             return a._current == b._current;
         }
 
         public static Boolean operator !=(Stat a, Stat b)
         {
-            return a._current != b._current;
+            return !(a == b);
         }
 
         public static Boolean operator <=(Stat a, Stat b)
@@ -213,7 +215,7 @@ namespace Toparia
 
         public static Stat operator /(Stat a, Stat b)
         {
-            return new Stat("(" + a.name + " / " + b.name + ")", a.min / b.min, a.current / b.current, a.max / b.max);
+            return new Stat("(" + a.name + " / " + b.name + ")", b.min == 0 ? a.min : a.min / b.min, a.current / b.current, a.max / b.max);
         }
 
         public static Stat operator /(Stat a, Int32 b)

@@ -15,6 +15,7 @@ public class StatTests
 		Assert.Equal(5, (int)(melee - 5));
 		Assert.Equal(20, (int)(melee * 2));
 		Assert.Equal(2, (int)(melee / bonus));
+		Assert.Equal(5, (int)(melee / new Stat("Level", 0, 2, 50)));
 		Assert.True(melee > bonus);
 		Assert.True(melee.Equals(10));
 
@@ -50,6 +51,9 @@ public class StatTests
 		Assert.Equal("Melee", block[0].name);
 		Assert.Equal("Alchemy", block[5].name);
 		Assert.Null(block[6]);
+		Assert.True(block[6] == null);
+		Assert.True(block[0] != null);
+		Assert.False(block[0].Equals(null));
 		block[2] = new Stat("Bows", 0, 3, 20);
 		Assert.Equal("Bows", block.ranged.name);
 		block[3, 0] = 12;
