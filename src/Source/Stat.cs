@@ -63,6 +63,7 @@ namespace Toparia
             _max = stat._max;
             _xp = stat._xp;
             _xpnext = stat._xpnext;
+            _type = stat._type;
         }
 
         public Int32 this[Int32 param]

@@ -42,6 +42,8 @@ public class StatTests
 		Assert.Equal(7, fromArray.current);
 		Assert.Equal(120, fromArray.nextLevel);
 		Assert.Equal(4, fromArray.type);
+		fromArray++;
+		Assert.Equal(4, fromArray.type);
 	}
 
 	[Fact]
