@@ -24,19 +24,16 @@ namespace Toparia
 			{
 				for (int tileY = Y; tileY <= Y + 1; tileY++)
 				{
-					bool tileMissing = Main.tile[tileX, tileY] == null;
-					if (tileMissing)
+					if (Main.tile[tileX, tileY] == null)
 					{
 						Main.tile[tileX, tileY] = new Tile();
 					}
-					bool isLocked = Main.tile[tileX, tileY].frameX >= 72 && Main.tile[tileX, tileY].frameX <= 106 || Main.tile[tileX, tileY].frameX >= 144 && Main.tile[tileX, tileY].frameX <= 178;
-					if (isLocked)
+					if (Main.tile[tileX, tileY].frameX >= 72 && Main.tile[tileX, tileY].frameX <= 106 || Main.tile[tileX, tileY].frameX >= 144 && Main.tile[tileX, tileY].frameX <= 178)
 					{
-						Tile tile = Main.tile[tileX, tileY];
-						tile.frameX -= 36;
+						Main.tile[tileX, tileY].frameX -= 36;
 						for (int d = 0; d < 4; d++)
 						{
-							Dust.NewDust(new Vector2((float)(tileX * 16), (float)(tileY * 16)), 16, 16, 11, 0f, 0f, 0, default(Color), 1f);
+							Dust.NewDust(new Vector2(tileX * 16, tileY * 16), 16, 16, 11, 0f, 0f, 0, default(Color), 1f);
 						}
 					}
 				}
@@ -45,13 +42,11 @@ namespace Toparia
 
 		public static int UsingChest(int i)
 		{
-			bool chestExists = Main.chest[i] != null;
-			if (chestExists)
+			if (Main.chest[i] != null)
 			{
 				for (int p = 0; p < 255; p++)
 				{
-					bool notUsing = !Main.player[p].active || Main.player[p].chest != i;
-					if (!notUsing)
+					if (Main.player[p].active && Main.player[p].chest == i)
 					{
 						return p;
 					}
@@ -64,8 +59,7 @@ namespace Toparia
 		{
 			for (int c = 0; c < 1000; c++)
 			{
-				bool found = Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y;
-				if (found)
+				if (Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y)
 				{
 					return c;
 				}
@@ -77,16 +71,14 @@ namespace Toparia
 		{
 			for (int c = 0; c < 1000; c++)
 			{
-				bool exists = Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y;
-				if (exists)
+				if (Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y)
 				{
 					return -1;
 				}
 			}
 			for (int slot = 0; slot < 1000; slot++)
 			{
-				bool isFree = Main.chest[slot] == null;
-				if (isFree)
+				if (Main.chest[slot] == null)
 				{
 					Main.chest[slot] = new Chest();
 					Main.chest[slot].x = X;
@@ -105,13 +97,11 @@ namespace Toparia
 		{
 			for (int c = 0; c < 1000; c++)
 			{
-				bool found = Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y;
-				if (found)
+				if (Main.chest[c] != null && Main.chest[c].x == X && Main.chest[c].y == Y)
 				{
 					for (int k = 0; k < Chest.maxItems; k++)
 					{
-						bool hasItem = Main.chest[c].item[k].type > 0 && Main.chest[c].item[k].stack > 0;
-						if (hasItem)
+						if (Main.chest[c].item[k].type > 0 && Main.chest[c].item[k].stack > 0)
 						{
 							return false;
 						}
@@ -127,19 +117,16 @@ namespace Toparia
 		{
 			for (int k = 0; k < 19; k++)
 			{
-				bool isEmpty = this.item[k] == null || this.item[k].type == 0;
-				if (isEmpty)
+				if (this.item[k] == null || this.item[k].type == 0)
 				{
 					this.item[k] = (Item)newItem.Clone();
 					this.item[k].buyOnce = true;
-					bool noValue = this.item[k].value <= 0;
-					if (noValue)
+					if (this.item[k].value <= 0)
 					{
 						break;
 					}
 					this.item[k].value /= 5;
-					bool tooLow = this.item[k].value < 1;
-					if (tooLow)
+					if (this.item[k].value < 1)
 					{
 						this.item[k].value = 1;
 						break;
@@ -155,8 +142,7 @@ namespace Toparia
 			{
 				this.item[k] = new Item();
 			}
-			bool isType1 = type == 1;
-			if (isType1)
+			if (type == 1)
 			{
 				this.item[0].SetDefaults("Mining Helmet");
 				this.item[1].SetDefaults("Piggy Bank");
@@ -167,30 +153,26 @@ namespace Toparia
 				this.item[6].SetDefaults("Glowstick");
 				this.item[7].SetDefaults("Lesser Healing Potion");
 				this.item[8].SetDefaults("Safe");
-				bool hardMode1 = Main.hardMode;
-				if (hardMode1)
+				if (Main.hardMode)
 				{
 					this.item[9].SetDefaults("Disco Ball");
 				}
 			}
 			else
 			{
-				bool isType2 = type == 2;
-				if (isType2)
+				if (type == 2)
 				{
 					int index = 0;
 					this.item[index].SetDefaults("Musket Ball");
 					this.item[index].stack = 250;
 					index++;
-					bool sellsSilver = Main.bloodMoon || Main.hardMode;
-					if (sellsSilver)
+					if (Main.bloodMoon || Main.hardMode)
 					{
 						this.item[index].SetDefaults("Silver Bullet");
 						this.item[index].stack = 250;
 						index++;
 					}
-					bool sellsUnholy = (NPC.downedBoss2 && !Main.dayTime) || Main.hardMode;
-					if (sellsUnholy)
+					if ((NPC.downedBoss2 && !Main.dayTime) || Main.hardMode)
 					{
 						this.item[index].SetDefaults("Unholy Arrow");
 						this.item[index].stack = 250;
@@ -200,14 +182,12 @@ namespace Toparia
 					index++;
 					this.item[index].SetDefaults("Minishark");
 					index++;
-					bool isNight = !Main.dayTime;
-					if (isNight)
+					if (!Main.dayTime)
 					{
 						this.item[index].SetDefaults("Illegal Gun Parts");
 						index++;
 					}
-					bool hardMode2 = Main.hardMode;
-					if (hardMode2)
+					if (Main.hardMode)
 					{
 						this.item[index].SetDefaults("Shotgun");
 					}
@@ -215,12 +195,10 @@ namespace Toparia
 				}
 				else
 				{
-					bool isType3 = type == 3;
-					if (isType3)
+					if (type == 3)
 					{
 						int index = 0;
-						bool bloodMoon3 = Main.bloodMoon;
-						if (bloodMoon3)
+						if (Main.bloodMoon)
 						{
 							this.item[index].SetDefaults(67, false);
 							index++;
@@ -240,8 +218,7 @@ namespace Toparia
 						index++;
 						this.item[index].SetDefaults(114, false);
 						index++;
-						bool hardMode3 = Main.hardMode;
-						if (hardMode3)
+						if (Main.hardMode)
 						{
 							this.item[index].SetDefaults(369, false);
 						}
@@ -249,8 +226,7 @@ namespace Toparia
 					}
 					else
 					{
-						bool isType4 = type == 4;
-						if (isType4)
+						if (type == 4)
 						{
 							int index = 0;
 							this.item[index].SetDefaults("Grenade");
@@ -259,8 +235,7 @@ namespace Toparia
 							index++;
 							this.item[index].SetDefaults("Dynamite");
 							index++;
-							bool hardMode4 = Main.hardMode;
-							if (hardMode4)
+							if (Main.hardMode)
 							{
 								this.item[index].SetDefaults("Hellfire Arrow");
 								this.item[index].stack = 250;
@@ -269,20 +244,17 @@ namespace Toparia
 						}
 						else
 						{
-							bool isType5 = type == 5;
-							if (isType5)
+							if (type == 5)
 							{
 								int index = 0;
 								this.item[index].SetDefaults(254, false);
 								index++;
-								bool isDay = Main.dayTime;
-								if (isDay)
+								if (Main.dayTime)
 								{
 									this.item[index].SetDefaults(242, false);
 									index++;
 								}
-								bool moonPhase0 = Main.moonPhase == 0;
-								if (moonPhase0)
+								if (Main.moonPhase == 0)
 								{
 									this.item[index].SetDefaults(245, false);
 									index++;
@@ -291,8 +263,7 @@ namespace Toparia
 								}
 								else
 								{
-									bool moonPhase1 = Main.moonPhase == 1;
-									if (moonPhase1)
+									if (Main.moonPhase == 1)
 									{
 										this.item[index].SetDefaults(325, false);
 										index++;
@@ -306,8 +277,7 @@ namespace Toparia
 								index++;
 								this.item[index].SetDefaults(271, false);
 								index++;
-								bool clownDown = NPC.downedClown;
-								if (clownDown)
+								if (NPC.downedClown)
 								{
 									this.item[index].SetDefaults(503, false);
 									index++;
@@ -316,8 +286,7 @@ namespace Toparia
 									this.item[index].SetDefaults(505, false);
 									index++;
 								}
-								bool bloodMoon5 = Main.bloodMoon;
-								if (bloodMoon5)
+								if (Main.bloodMoon)
 								{
 									this.item[index].SetDefaults(322, false);
 									index++;
@@ -325,8 +294,7 @@ namespace Toparia
 							}
 							else
 							{
-								bool isType6 = type == 6;
-								if (isType6)
+								if (type == 6)
 								{
 									this.item[0].SetDefaults(128, false);
 									this.item[1].SetDefaults(486, false);
@@ -337,8 +305,7 @@ namespace Toparia
 								}
 								else
 								{
-									bool isType7 = type == 7;
-									if (isType7)
+									if (type == 7)
 									{
 										this.item[0].SetDefaults(487, false);
 										this.item[1].SetDefaults(496, false);
@@ -350,8 +317,7 @@ namespace Toparia
 									}
 									else
 									{
-										bool isType8 = type == 8;
-										if (isType8)
+										if (type == 8)
 										{
 											this.item[0].SetDefaults(509, false);
 											this.item[1].SetDefaults(510, false);
@@ -366,8 +332,7 @@ namespace Toparia
 										}
 										else
 										{
-											bool isType9 = type == 9;
-											if (isType9)
+											if (type == 9)
 											{
 												this.item[0].SetDefaults(588, false);
 												this.item[1].SetDefaults(589, false);
@@ -379,8 +344,7 @@ namespace Toparia
 											}
 											else
 											{
-												bool isType10 = type == 10;
-												if (isType10)
+												if (type == 10)
 												{
 													this.item[0].SetDefaults("Wooden Door");
 													this.item[1].SetDefaults("Wooden Chair");
@@ -398,8 +362,7 @@ namespace Toparia
 													this.item[13].SetDefaults("Bookcase");
 													this.item[14].SetDefaults("Tiki Torch");
 												}
-												bool isType11 = type == 11;
-												if (isType11)
+												if (type == 11)
 												{
 													this.item[0].SetDefaults("Bottle");
 													this.item[1].SetDefaults("Bottled Water");
@@ -422,8 +385,7 @@ namespace Toparia
 													this.item[18].SetDefaults("Precision Potion");
 													this.item[19].SetDefaults("Hunter Potion");
 												}
-												bool isType12 = type == 12;
-												if (isType12)
+												if (type == 12)
 												{
 													this.item[0].SetDefaults("Gold Bow");
 													this.item[1].SetDefaults("Gold Broadsword");
@@ -445,8 +407,7 @@ namespace Toparia
 													this.item[17].SetDefaults("Silver Candelabra");
 													this.item[18].SetDefaults("Gold Candelabra");
 												}
-												bool isType13 = type == 13;
-												if (isType13)
+												if (type == 13)
 												{
 													this.item[0].SetDefaults("The art of resisting damage");
 													this.item[1].SetDefaults("Courage in the face of adversity");
@@ -458,8 +419,7 @@ namespace Toparia
 													this.item[7].SetDefaults("Iron Chainmail");
 													this.item[8].SetDefaults("Iron Greaves");
 												}
-												bool isType14 = type == 14;
-												if (isType14)
+												if (type == 14)
 												{
 													this.item[0].SetDefaults("Agility training for dummies");
 													this.item[1].SetDefaults("Advanced physical manoeuvring");
@@ -472,8 +432,7 @@ namespace Toparia
 													this.item[7].SetDefaults("Throwing Knife");
 													this.item[7].stack = 250;
 												}
-												bool isType15 = type == 15;
-												if (isType15)
+												if (type == 15)
 												{
 													this.item[0].SetDefaults("Robin Hood's archery techniques");
 													this.item[1].SetDefaults("Archery battle exercises");
@@ -484,8 +443,7 @@ namespace Toparia
 													this.item[6].SetDefaults("Wooden Arrow");
 													this.item[6].stack = 250;
 												}
-												bool isType16 = type == 16;
-												if (isType16)
+												if (type == 16)
 												{
 													this.item[0].SetDefaults("Making the most of weaponry");
 													this.item[1].SetDefaults("Opening your consciousness");
@@ -496,8 +454,7 @@ namespace Toparia
 													this.item[6].SetDefaults("Book");
 													this.item[7].SetDefaults("Goo Staff");
 												}
-												bool isType17 = type == 17;
-												if (isType17)
+												if (type == 17)
 												{
 													this.item[0].SetDefaults("Book");
 												}
