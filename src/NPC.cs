@@ -2322,8 +2322,8 @@ namespace Toparia
 			if (scaleOverride > 0f)
 			{
 				this.scale = scaleOverride;
-				this.width = (int)((float)this.width * this.scale);
-				this.height = (int)((float)this.height * this.scale);
+				this.width = (int)(this.width * this.scale);
+				this.height = (int)(this.height * this.scale);
 			}
 			this.lifeMax = this.life;
 			this.displayName = Lang.npcName(this.netID);
@@ -2434,9 +2434,9 @@ namespace Toparia
 			{
 				SetDefaults(81, 0.6f);
 				this.name = Name;
-				this.damage = (int)((float)this.damage * 45f / 55f);
+				this.damage = (int)(this.damage * 45f / 55f);
 				this.defense = 10;
-				this.life = (int)((float)this.life * 9f / 17f);
+				this.life = (int)(this.life * 9f / 17f);
 				this.knockBackResist = 1.2f;
 				this.value = 100f;
 				this.netID = -1;
@@ -2448,9 +2448,9 @@ namespace Toparia
 					SetDefaults(81, 0.9f);
 					this.displayName = "Slimer";
 					this.name = Name;
-					this.damage = (int)((float)this.damage * 45f / 55f);
+					this.damage = (int)(this.damage * 45f / 55f);
 					this.defense = 20;
-					this.life = (int)((float)this.life * 9f / 17f);
+					this.life = (int)(this.life * 9f / 17f);
 					this.knockBackResist = 1.2f;
 					this.value = 100f;
 					this.netID = -2;
@@ -2462,9 +2462,9 @@ namespace Toparia
 						SetDefaults(1, 0.9f);
 						this.name = Name;
 						this.monsterLevel = 1;
-						this.damage = (int)((float)this.damage * 6f / 7f);
+						this.damage = (int)(this.damage * 6f / 7f);
 						this.defense = 0;
-						this.life = (int)((float)this.life * 0.56f);
+						this.life = (int)(this.life * 0.56f);
 						this.knockBackResist = 1.2f;
 						this.color = new Color(0, 220, 40, 100);
 						this.value = 3f;
@@ -2477,7 +2477,7 @@ namespace Toparia
 							SetDefaults(1, 0.6f);
 							this.name = Name;
 							this.monsterLevel = 4;
-							this.damage = (int)((float)this.damage * 5f / 7f);
+							this.damage = (int)(this.damage * 5f / 7f);
 							this.defense = 5;
 							this.life = this.life * 6;
 							this.knockBackResist = 1.4f;
@@ -2492,9 +2492,9 @@ namespace Toparia
 								SetDefaults(1, 0.9f);
 								this.name = Name;
 								this.monsterLevel = 4;
-								this.damage = (int)((float)this.damage * 13f / 7f);
+								this.damage = (int)(this.damage * 13f / 7f);
 								this.defense = 4;
-								this.life = (int)((float)this.life * 1.2f);
+								this.life = (int)(this.life * 1.2f);
 								this.knockBackResist = 0.95f;
 								this.alpha = 120;
 								this.color = new Color(0, 0, 0, 50);
@@ -2508,9 +2508,9 @@ namespace Toparia
 									SetDefaults(1, -1f);
 									this.name = Name;
 									this.monsterLevel = 7;
-									this.damage = (int)((float)this.damage * 15f / 7f);
+									this.damage = (int)(this.damage * 15f / 7f);
 									this.defense = 4;
-									this.life = (int)((float)this.life * 1.8f);
+									this.life = (int)(this.life * 1.8f);
 									this.color = new Color(0, 0, 0, 50);
 									this.value = 20f;
 									this.netID = -6;
@@ -2522,9 +2522,9 @@ namespace Toparia
 										SetDefaults(1, 1.2f);
 										this.name = Name;
 										this.monsterLevel = 6;
-										this.damage = (int)((float)this.damage * 12f / 7f);
+										this.damage = (int)(this.damage * 12f / 7f);
 										this.defense = 4;
-										this.life = (int)((float)this.life * 1.6f);
+										this.life = (int)(this.life * 1.6f);
 										this.knockBackResist = 0.9f;
 										this.color = new Color(200, 0, 255, 150);
 										this.value = 10f;
@@ -2537,9 +2537,9 @@ namespace Toparia
 											SetDefaults(1, -1f);
 											this.name = Name;
 											this.monsterLevel = 4;
-											this.damage = (int)((float)this.damage * 12f / 7f);
+											this.damage = (int)(this.damage * 12f / 7f);
 											this.defense = 4;
-											this.life = (int)((float)this.life * 1.4f);
+											this.life = (int)(this.life * 1.4f);
 											this.color = new Color(255, 30, 0, 100);
 											this.value = 8f;
 											this.netID = -8;
@@ -2551,9 +2551,9 @@ namespace Toparia
 												SetDefaults(1, 1.2f);
 												this.name = Name;
 												this.monsterLevel = 7;
-												this.damage = (int)((float)this.damage * 15f / 7f);
+												this.damage = (int)(this.damage * 15f / 7f);
 												this.defense = 5;
-												this.life = (int)((float)this.life * 1.8f);
+												this.life = (int)(this.life * 1.8f);
 												this.color = new Color(255, 255, 0, 100);
 												this.value = 10f;
 												this.netID = -9;
@@ -2565,9 +2565,9 @@ namespace Toparia
 													SetDefaults(1, 1.1f);
 													this.name = Name;
 													this.monsterLevel = 9;
-													this.damage = (int)((float)this.damage * 18f / 7f);
+													this.damage = (int)(this.damage * 18f / 7f);
 													this.defense = 6;
-													this.life = (int)((float)this.life * 2.4f);
+													this.life = (int)(this.life * 2.4f);
 													this.color = new Color(143, 215, 93, 100);
 													this.value = 500f;
 													this.netID = -10;
@@ -2579,10 +2579,10 @@ namespace Toparia
 														SetDefaults(6, 0.85f);
 														this.name = Name;
 														this.monsterLevel = 9;
-														this.defense = (int)((float)this.defense * this.scale);
-														this.damage = (int)((float)this.damage * this.scale);
-														this.life = (int)((float)this.life * this.scale);
-														this.value = (float)((int)((float)this.value * this.scale));
+														this.defense = (int)(this.defense * this.scale);
+														this.damage = (int)(this.damage * this.scale);
+														this.life = (int)(this.life * this.scale);
+														this.value = (int)(this.value * this.scale);
 														this.npcSlots *= this.scale;
 														this.knockBackResist *= 2f - this.scale;
 														this.netID = -11;
@@ -2594,10 +2594,10 @@ namespace Toparia
 															SetDefaults(6, 1.15f);
 															this.name = Name;
 															this.monsterLevel = 13;
-															this.defense = (int)((float)this.defense * this.scale);
-															this.damage = (int)((float)this.damage * this.scale);
-															this.life = (int)((float)this.life * this.scale);
-															this.value = (float)((int)((float)this.value * this.scale));
+															this.defense = (int)(this.defense * this.scale);
+															this.damage = (int)(this.damage * this.scale);
+															this.life = (int)(this.life * this.scale);
+															this.value = (int)(this.value * this.scale);
 															this.npcSlots *= this.scale;
 															this.knockBackResist *= 2f - this.scale;
 															this.netID = -12;
@@ -2609,10 +2609,10 @@ namespace Toparia
 																SetDefaults(31, 0.9f);
 																this.name = Name;
 																this.monsterLevel = 17;
-																this.defense = (int)((float)this.defense * this.scale);
-																this.damage = (int)((float)this.damage * this.scale);
-																this.life = (int)((float)this.life * this.scale);
-																this.value = (float)((int)((float)this.value * this.scale));
+																this.defense = (int)(this.defense * this.scale);
+																this.damage = (int)(this.damage * this.scale);
+																this.life = (int)(this.life * this.scale);
+																this.value = (int)(this.value * this.scale);
 																this.netID = -13;
 															}
 															else
@@ -2622,10 +2622,10 @@ namespace Toparia
 																	SetDefaults(31, 1.15f);
 																	this.name = Name;
 																	this.monsterLevel = 22;
-																	this.defense = (int)((float)this.defense * this.scale);
-																	this.damage = (int)((double)((float)this.damage) * (double)this.scale * 1.1);
-																	this.life = (int)((double)((float)this.life) * (double)this.scale * 1.1);
-																	this.value = (float)((int)((float)this.value * this.scale));
+																	this.defense = (int)(this.defense * this.scale);
+																	this.damage = (int)((double)this.damage * this.scale * 1.1);
+																	this.life = (int)((double)this.life * this.scale * 1.1);
+																	this.value = (int)(this.value * this.scale);
 																	this.npcSlots = 2f;
 																	this.knockBackResist *= 2f - this.scale;
 																	this.netID = -14;
@@ -2637,10 +2637,10 @@ namespace Toparia
 																		SetDefaults(77, 1.15f);
 																		this.name = Name;
 																		this.monsterLevel = 30;
-																		this.defense = (int)((float)this.defense * this.scale);
-																		this.damage = (int)((double)((float)this.damage) * (double)this.scale * 1.1);
+																		this.defense = (int)(this.defense * this.scale);
+																		this.damage = (int)((double)this.damage * this.scale * 1.1);
 																		this.life = 400;
-																		this.value = (float)((int)((float)this.value * this.scale));
+																		this.value = (int)(this.value * this.scale);
 																		this.npcSlots = 2f;
 																		this.knockBackResist *= 2f - this.scale;
 																		this.height = 44;
@@ -2653,10 +2653,10 @@ namespace Toparia
 																			SetDefaults(42, 0.85f);
 																			this.name = Name;
 																			this.monsterLevel = 18;
-																			this.defense = (int)((float)this.defense * this.scale);
-																			this.damage = (int)((float)this.damage * this.scale);
-																			this.life = (int)((float)this.life * this.scale);
-																			this.value = (float)((int)((float)this.value * this.scale));
+																			this.defense = (int)(this.defense * this.scale);
+																			this.damage = (int)(this.damage * this.scale);
+																			this.life = (int)(this.life * this.scale);
+																			this.value = (int)(this.value * this.scale);
 																			this.npcSlots *= this.scale;
 																			this.knockBackResist *= 2f - this.scale;
 																			this.netID = -16;
@@ -2668,10 +2668,10 @@ namespace Toparia
 																				SetDefaults(42, 1.2f);
 																				this.name = Name;
 																				this.monsterLevel = 23;
-																				this.defense = (int)((float)this.defense * this.scale);
-																				this.damage = (int)((float)this.damage * this.scale);
-																				this.life = (int)((float)this.life * this.scale);
-																				this.value = (float)((int)((float)this.value * this.scale));
+																				this.defense = (int)(this.defense * this.scale);
+																				this.damage = (int)(this.damage * this.scale);
+																				this.life = (int)(this.life * this.scale);
+																				this.value = (int)(this.value * this.scale);
 																				this.npcSlots *= this.scale;
 																				this.knockBackResist *= 2f - this.scale;
 																				this.netID = -17;
@@ -2731,7 +2731,7 @@ namespace Toparia
 					Vector2 spawnPos = new Vector2(x, y);
 					float dx = Main.npc[i].position.X - spawnPos.X;
 					float dy = Main.npc[i].position.Y - spawnPos.Y;
-					float distance = (float)Math.Sqrt((double)(dx * dx + dy * dy));
+					float distance = (float)Math.Sqrt(dx * dx + dy * dy);
 					if (distance < 200f)
 					{
 						nearCount++;
