@@ -2830,85 +2830,85 @@ namespace Toparia
 			return -1;
 		}
 
-		public static int NumToType(int type)
+		public static int NumToType(int num)
 		{
-			if (type == 2)
+			if (num == 2)
 			{
 				return 17;
 			}
-			if (type == 3)
+			if (num == 3)
 			{
 				return 18;
 			}
-			if (type == 6)
+			if (num == 6)
 			{
 				return 19;
 			}
-			if (type == 5)
+			if (num == 5)
 			{
 				return 20;
 			}
-			if (type == 1)
+			if (num == 1)
 			{
 				return 22;
 			}
-			if (type == 4)
+			if (num == 4)
 			{
 				return 38;
 			}
-			if (type == 7)
+			if (num == 7)
 			{
 				return 54;
 			}
-			if (type == 9)
+			if (num == 9)
 			{
 				return 107;
 			}
-			if (type == 10)
+			if (num == 10)
 			{
 				return 108;
 			}
-			if (type == 8)
+			if (num == 8)
 			{
 				return 124;
 			}
-			if (type == 11)
+			if (num == 11)
 			{
 				return 142;
 			}
-			if (type == 12)
+			if (num == 12)
 			{
 				return 146;
 			}
-			if (type == 13)
+			if (num == 13)
 			{
 				return 147;
 			}
-			if (type == 14)
+			if (num == 14)
 			{
 				return 148;
 			}
-			if (type == 15)
+			if (num == 15)
 			{
 				return 149;
 			}
-			if (type == 16)
+			if (num == 16)
 			{
 				return 150;
 			}
-			if (type == 17)
+			if (num == 17)
 			{
 				return 151;
 			}
-			if (type == 18)
+			if (num == 18)
 			{
 				return 152;
 			}
-			if (type == 19)
+			if (num == 19)
 			{
 				return 153;
 			}
-			if (type == 20)
+			if (num == 20)
 			{
 				return 154;
 			}
