@@ -502,8 +502,7 @@ namespace Toparia
 
 			private static bool TileCanBeHouseInterior(Point loc)
 			{
-				bool canBeHouseInterior = Main.wallHouse[Main.tile[loc.X, loc.Y].wall];
-				return canBeHouseInterior;
+				return Main.wallHouse[Main.tile[loc.X, loc.Y].wall];
 			}
 
 			private static bool TileCanBeHouseEdge(Point loc)
@@ -566,14 +565,14 @@ namespace Toparia
 				return result;
 			}
 
-			Point cleanupCrewZone = house.FindHomeTile();
-			npc.homeTileX = cleanupCrewZone.X;
-			npc.homeTileY = cleanupCrewZone.Y;
+			Point homeTile = house.FindHomeTile();
+			npc.homeTileX = homeTile.X;
+			npc.homeTileY = homeTile.Y;
 			npc.homeless = false;
 			npc.netUpdate = true;
 			if (Main.NetMode == Netplay.NetMode.MultiplayerClient)
 			{
-				NetMessage.SendData(60, -1, -1, "", npc.whoAmI, (float)cleanupCrewZone.X, (float)cleanupCrewZone.Y, 1f, 0);
+				NetMessage.SendData(60, -1, -1, "", npc.whoAmI, homeTile.X, homeTile.Y, 1f, 0);
 			}
 
 			return result;
