@@ -49,13 +49,13 @@ namespace Toparia
 		{
 			for (int j = 0; j < maxRequirements; j++)
 			{
-				if ((requiredItem[j].type == 0)) break;
+				if (requiredItem[j].type == 0) break;
 				int num = requiredItem[j].stack;
 				for (int k = 0; k < 48; k++)
 				{
 					if (Main.player[Main.myPlayer].inventory[k].IsTheSameAs(requiredItem[j]))
 					{
-						if ((Main.player[Main.myPlayer].inventory[k].stack > num))
+						if (Main.player[Main.myPlayer].inventory[k].stack > num)
 						{
 							Main.player[Main.myPlayer].inventory[k].stack = Main.player[Main.myPlayer].inventory[k].stack - num;
 							num = 0;
@@ -86,10 +86,10 @@ namespace Toparia
 			Main.numAvailableRecipes = 0;
 			for (int j = 0; j < maxRecipes; j++)
 			{
-				if ((Main.recipe[j].createItem.type == 0)) break;
+				if (Main.recipe[j].createItem.type == 0) break;
 				bool hasItems = true;
 				bool useGuide = false;
-				if (((Main.guideItem.type > 0) && (Main.guideItem.stack > 0) && (Main.guideItem.name != "")))
+				if (Main.guideItem.type > 0 && Main.guideItem.stack > 0 && Main.guideItem.name != "")
 				{
 					useGuide = true;
 				}
@@ -138,7 +138,7 @@ namespace Toparia
 								break;
 							}
 						}
-						if (((hasTiles) && ((!Main.recipe[j].needWater) || (Main.recipe[j].needWater == Main.player[Main.myPlayer].adjWater))))
+						if (hasTiles && (!Main.recipe[j].needWater || Main.recipe[j].needWater == Main.player[Main.myPlayer].adjWater))
 						{
 							Main.availableRecipe[Main.numAvailableRecipes] = j;
 							Main.numAvailableRecipes++;
@@ -154,11 +154,11 @@ namespace Toparia
 					break;
 				}
 			}
-			if ((Main.focusRecipe >= Main.numAvailableRecipes))
+			if (Main.focusRecipe >= Main.numAvailableRecipes)
 			{
 				Main.focusRecipe = Main.numAvailableRecipes - 1;
 			}
-			if ((Main.focusRecipe < 0))
+			if (Main.focusRecipe < 0)
 			{
 				Main.focusRecipe = 0;
 			}
