@@ -50,23 +50,23 @@ namespace Toparia
 			for (int j = 0; j < maxRequirements; j++)
 			{
 				if (requiredItem[j].type == 0) break;
-				int num = requiredItem[j].stack;
+				int remaining = requiredItem[j].stack;
 				for (int k = 0; k < 48; k++)
 				{
 					if (Main.player[Main.myPlayer].inventory[k].IsTheSameAs(requiredItem[j]))
 					{
-						if (Main.player[Main.myPlayer].inventory[k].stack > num)
+						if (Main.player[Main.myPlayer].inventory[k].stack > remaining)
 						{
-							Main.player[Main.myPlayer].inventory[k].stack = Main.player[Main.myPlayer].inventory[k].stack - num;
-							num = 0;
+							Main.player[Main.myPlayer].inventory[k].stack = Main.player[Main.myPlayer].inventory[k].stack - remaining;
+							remaining = 0;
 						}
 						else
 						{
-							num = num - Main.player[Main.myPlayer].inventory[k].stack;
+							remaining = remaining - Main.player[Main.myPlayer].inventory[k].stack;
 							Main.player[Main.myPlayer].inventory[k] = new Item();
 						}
 					}
-					if (num <= 0) break;
+					if (remaining <= 0) break;
 				}
 			}
 			Recipe.FindRecipes();
@@ -2792,11 +2792,11 @@ namespace Toparia
 			Recipe.addRecipe();
 			for (int i = 0; i < numRecipes; i++)
 			{
-				int num = 0;
-				while (Main.recipe[i].requiredItem[num].type > 0)
+				int k = 0;
+				while (Main.recipe[i].requiredItem[k].type > 0)
 				{
-					Main.recipe[i].requiredItem[num].checkMat();
-					num++;
+					Main.recipe[i].requiredItem[k].checkMat();
+					k++;
 				}
 				Main.recipe[i].createItem.checkMat();
 			}
