@@ -18,11 +18,9 @@ namespace Properties
 		{
 			get
 			{
-				bool notCreated = object.ReferenceEquals(Properties.Resources.resourceMan, null);
-				if (notCreated)
+				if (object.ReferenceEquals(Properties.Resources.resourceMan, null))
 				{
-					ResourceManager manager = new ResourceManager("Properties.Resources", typeof(Properties.Resources).Assembly);
-					Properties.Resources.resourceMan = manager;
+					Properties.Resources.resourceMan = new ResourceManager("Properties.Resources", typeof(Properties.Resources).Assembly);
 				}
 				return Properties.Resources.resourceMan;
 			}
