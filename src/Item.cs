@@ -73,15 +73,15 @@ namespace Toparia
 			this.material = false;
 			for (int i = 0; i < Recipe.numRecipes; i++)
 			{
-				int num = 0;
-				while (Main.recipe[i].requiredItem[num].type > 0)
+				int k = 0;
+				while (Main.recipe[i].requiredItem[k].type > 0)
 				{
-					if (this.IsTheSameAs(Main.recipe[i].requiredItem[num]))
+					if (this.IsTheSameAs(Main.recipe[i].requiredItem[k]))
 					{
 						this.material = true;
 						return;
 					}
-					num++;
+					k++;
 				}
 			}
 		}
