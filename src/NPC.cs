@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 
 namespace Toparia

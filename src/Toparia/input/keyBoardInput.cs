@@ -1,4 +1,3 @@
-using Microsoft.Xna.Framework;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
