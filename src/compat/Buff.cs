@@ -13,6 +13,7 @@ namespace Toparia
 
 		public void setDefaults(int buffID)
 		{
+			this.buffID = buffID;
 			name = "";
 			tooltip = "";
 			timer = 0;

@@ -8,6 +8,7 @@ public class TableTests
 	public void BuffsHoldTheirDefaults()
 	{
 		Assert.Equal("Obsidian Skin", Main.buff[1].name);
+		Assert.Equal(61, Main.buff[61].buffID);
 		Assert.Equal(14400, Main.buff[1].timer);
 		Assert.Equal("Thorns", Main.buff[61].name);
 		Assert.Equal(62, Main.buff[61].restrictedBy);
