@@ -118,7 +118,7 @@ namespace Toparia
 					result.Status = HousingCheckStatus.TooCloseToWorldEdge;
 				}
 
-				if (!ValidateWalls()) result.Status = HousingCheckStatus.InsufficientWalls;
+				else if (!ValidateWalls()) result.Status = HousingCheckStatus.InsufficientWalls;
 				else if (!ValidateDimensions()) result.Status = HousingCheckStatus.InsufficientSize;
 				else if (!ValidateDoor()) result.Status = HousingCheckStatus.BadDoorPlacement;
 
@@ -469,11 +469,13 @@ namespace Toparia
 					tr.X = Math.Max(tr.X, p.X);
 					tr.Y = Math.Max(tr.Y, p.Y);
 				}
+				int left = Math.Max(bl.X - padding, 0);
+				int top = Math.Max(bl.Y - padding, 0);
 				return new Rectangle(
-					Math.Max(bl.X - padding, 0),
-					Math.Max(bl.Y - padding, 0),
-					Math.Min(tr.X - bl.X + 2 * padding, Main.maxTilesX - 1),
-					Math.Min(tr.Y - bl.Y + 2 * padding, Main.maxTilesY - 1));
+					left,
+					top,
+					Math.Min(tr.X + padding + 1, Main.maxTilesX) - left,
+					Math.Min(tr.Y + padding + 1, Main.maxTilesY) - top);
 			}
 
 			// Read: "At least this big."

@@ -12,27 +12,27 @@ public class HousingTests
 		GameFixture.Reset();
 	}
 
-	// A house of inside tiles 101..right-1 by 101..106 with a door in its left side, a bed, a table and a torch.
-	private static void BuildHouse(int right = 111)
+	// A house of inside tiles 101..right-1 by top+1..top+6 with a door in its left side, a bed, a table and a torch.
+	private static void BuildHouse(int right = 111, int top = 100)
 	{
 		for (int x = 100; x <= right; x++)
 		{
-			for (int y = 100; y <= 107; y++)
+			for (int y = top; y <= top + 7; y++)
 			{
 				Tile tile = Main.tile[x, y];
-				bool edge = x == 100 || x == right || y == 100 || y == 107;
+				bool edge = x == 100 || x == right || y == top || y == top + 7;
 				tile.active = edge;
 				tile.solid = edge;
 				tile.wall = (byte)(edge ? 0 : 4);
 			}
 		}
-		for (int y = 104; y <= 106; y++)
+		for (int y = top + 4; y <= top + 6; y++)
 		{
 			Main.tile[100, y].type = 10;
 		}
-		Furnish(101, 106, 79);
-		Furnish(103, 106, 14);
-		Furnish(102, 101, 4);
+		Furnish(101, top + 6, 79);
+		Furnish(103, top + 6, 14);
+		Furnish(102, top + 1, 4);
 	}
 
 	private static void Furnish(int x, int y, byte type)
@@ -61,6 +61,9 @@ public class HousingTests
 		Assert.False(guide.homeless);
 		Assert.Equal(107, guide.homeTileY);
 		Assert.InRange(guide.homeTileX, 101, 110);
+
+		BuildHouse(111, Main.maxTilesY - 20);
+		Assert.Equal(NPCHousing.HousingCheckStatus.Suitable, NPCHousing.CheckForNewNPCHousing(new Point(105, Main.maxTilesY - 17)).Status);
 	}
 
 	[Fact]
@@ -78,17 +81,19 @@ public class HousingTests
 		Main.tile[108, 103].wall = 0;
 		Assert.Equal(NPCHousing.HousingCheckStatus.InsufficientWalls, Check());
 		Main.tile[108, 103].wall = 4;
+		Assert.Equal(NPCHousing.HousingCheckStatus.TooCloseToWorldEdge, NPCHousing.CheckForNewNPCHousing(new Point(5, 5)).Status);
 
+		// On the last row that the alignment radius of 20 reaches below the house
 		for (int x = 100; x < 113; x++)
 		{
-			Main.tile[x, 112].type = 26;
+			Main.tile[x, 126].type = 26;
 		}
 		NPCHousing.HousingCheckResult result = NPCHousing.CheckForNewNPCHousing(Inside);
 		Assert.Equal(NPCHousing.HousingCheckStatus.TooCorrupt, result.Status);
 		Assert.Equal("This housing is too close to the corruption.", NPCHousing.ResultToString(result));
 		for (int x = 100; x < 113; x++)
 		{
-			Main.tile[x, 112].type = 0;
+			Main.tile[x, 126].type = 0;
 		}
 
 		Main.tile[104, 104].type = 17;
