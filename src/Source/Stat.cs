@@ -137,7 +137,7 @@ namespace Toparia
 
         public override int GetHashCode()
         {
-            return _name.GetHashCode() ^ _current.GetHashCode() ^ _max.GetHashCode();
+            return _current.GetHashCode();
         }
 
         public static Boolean operator ==(Stat a, Stat b)
@@ -184,8 +184,9 @@ namespace Toparia
 
         public static Stat operator ++(Stat a)
         {
-            a._current++;
-            return CheckBounds(a);
+            Stat b = new Stat(a);
+            b._current = a._current + 1;
+            return CheckBounds(b);
         }
 
         public static Stat operator -(Stat a, Stat b)
@@ -200,8 +201,9 @@ namespace Toparia
 
         public static Stat operator --(Stat a)
         {
-            a._current--;
-            return CheckBounds(a);
+            Stat b = new Stat(a);
+            b._current = a._current - 1;
+            return CheckBounds(b);
         }
 
         public static Stat operator *(Stat a, Stat b)

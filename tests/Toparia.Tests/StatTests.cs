@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Toparia;
 using Xunit;
 
@@ -18,6 +19,7 @@ public class StatTests
 		Assert.Equal(5, (int)(melee / new Stat("Level", 0, 2, 50)));
 		Assert.True(melee > bonus);
 		Assert.True(melee.Equals(10));
+		Assert.Contains(new Stat("Copy", 0, 10, 20), new HashSet<Stat> { melee });
 
 		Stat full = new Stat("Full", 0, 50, 50);
 		full++;
@@ -25,6 +27,9 @@ public class StatTests
 		Stat empty = new Stat("Empty", 0, 0, 50);
 		empty--;
 		Assert.Equal(0, (int)empty);
+		Stat before = melee++;
+		Assert.Equal(10, (int)before);
+		Assert.Equal(11, (int)melee);
 	}
 
 	[Fact]
